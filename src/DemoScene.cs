@@ -17,7 +17,12 @@ public class DemoScene : MonoBehaviour {
 	Texture InAppIconTexture;
 
 	void Start () {
-		
+		WP8inApp = new WindowsPhone8_Store.InApp();
+		WP8inApp.InitWindowsPhone8InApp();
+		WindowsPhone8_Store.InApp.onWP8inAppPurchased += onWP8inAppPurchased;
+		WindowsPhone8_Store.InApp.onWP8inAppTransactionsRestored += onWP8inAppTransactionsRestored;
+		WindowsPhone8_Store.InApp.onWP8inAppCancelled += onWP8inAppCancelled;
+		WindowsPhone8_Store.InApp.onWP8inAppFailed += onWP8inAppFailed;
 	}
 	
 	void OnGUI () {

@@ -98,7 +98,25 @@ public class InAppScriptWindows : MonoBehaviour
 
 	public void getProductPrice()
 	{
-		
+		// Each price point's listed price goes to its field, then to the PlayMaker global of the same name.
+		this.String_PricePoint2 = this.ListedPrice("MDPricePoint2");
+		PlayMakerGlobals.Instance.Variables.GetFsmString("String_PricePoint2").Value = this.String_PricePoint2;
+		this.String_PricePoint3 = this.ListedPrice("MDPricePoint3");
+		PlayMakerGlobals.Instance.Variables.GetFsmString("String_PricePoint3").Value = this.String_PricePoint3;
+		this.String_PricePoint4 = this.ListedPrice("MDPricePoint4");
+		PlayMakerGlobals.Instance.Variables.GetFsmString("String_PricePoint4").Value = this.String_PricePoint4;
+	}
+	
+	private string ListedPrice(string productId)
+	{
+		foreach (PurchasableProduct item in this.WP8inApp.AllPurchasableItems())
+		{
+			if (item.ProductId == productId)
+			{
+				return item.FormattedPrice;
+			}
+		}
+		return null;
 	}
 	
 	private int Int_GamePurchased;
