@@ -43,16 +43,30 @@ class Program
 			case "set": Set(ComponentOf(w[1], w[2]), w[3], w[4]); break;
 			case "key": Host.Key((KeyCode)Parse(typeof(KeyCode), w[1]), Down(w[2])); break;
 			case "button": Host.Button(w[1], Down(w[2])); break;
-			case "axis": Host.Axis(w[1], (float)Parse(typeof(float), w[2])); break;
+			case "axis": Host.Axis(string.Join(" ", w, 1, w.Length - 2), (float)Parse(typeof(float), w[w.Length - 1])); break;
 			case "click": Host.Click((float)Parse(typeof(float), w[1]), (float)Parse(typeof(float), w[2])); break;
 			case "global": PlayMakerGlobals.Instance.Variables.GetFsmInt(w[1]).Value = (int)Parse(typeof(int), w[2]); break;
 			case "send": Find(w[1]).SendMessage(w[2], w.Length > 3 ? Value(w[3]) : null); break;
 			case "collide": Host.Collide(Find(w[1]), Find(w[2])); break;
 			case "frame": Frames(w.Length > 1 ? (int)Parse(typeof(int), w[1]) : 1); break;
 			case "show": Show(Find(w[1])); break;
-			case "globals": foreach (string global in Host.Globals()) Console.WriteLine(global); break;
+			case "globals": Globals(); break;
 			default: throw new ArgumentException("unknown command " + w[0]);
 		}
+	}
+
+	/// <summary>
+	/// The PlayMaker globals, then the engine's own that scripts set.
+	/// </summary>
+	static void Globals()
+	{
+		foreach (string global in Host.Globals())
+		{
+			Console.WriteLine(global);
+		}
+		Console.WriteLine("Time.timeScale " + Time.timeScale.ToString(CultureInfo.InvariantCulture));
+		Console.WriteLine("AudioListener.volume " + AudioListener.volume.ToString(CultureInfo.InvariantCulture));
+		Console.WriteLine("RenderSettings.ambientLight " + RenderSettings.ambientLight);
 	}
 
 	static void Frames(int count)
@@ -199,7 +213,9 @@ class Program
 			string state = string.Empty;
 			foreach (FieldInfo field in type.GetFields())
 			{
-				state += " " + field.Name + " " + Convert.ToString(field.GetValue(component), CultureInfo.InvariantCulture);
+				object value = field.GetValue(component);
+				UnityEngine.Object asset = value as UnityEngine.Object;
+				state += " " + field.Name + " " + (asset != null ? asset.name : Convert.ToString(value, CultureInfo.InvariantCulture));
 			}
 			if (type.Namespace == "UnityEngine")
 			{

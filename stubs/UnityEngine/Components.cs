@@ -14,30 +14,24 @@ namespace UnityEngine
 	/// </summary>
 	public class Transform : Component
 	{
-		Quaternion turn = Quaternion.identity;
-
 		public Vector3 position { get; set; }
 
-		public Quaternion rotation
-		{
-			get { return turn; }
-			set { turn = value; }
-		}
+		public Quaternion rotation { get; set; } = Quaternion.identity;
 
 		public Vector3 localEulerAngles
 		{
-			get { return turn.eulerAngles; }
-			set { turn = Quaternion.Euler(value.x, value.y, value.z); }
+			get { return rotation.eulerAngles; }
+			set { rotation = Quaternion.Euler(value.x, value.y, value.z); }
 		}
 
 		public Vector3 forward
 		{
-			get { return turn * Vector3.forward; }
+			get { return rotation * Vector3.forward; }
 		}
 
 		public void Translate(Vector3 translation)
 		{
-			position += turn * translation;
+			position += rotation * translation;
 		}
 
 		public void Translate(float x, float y, float z)
@@ -47,7 +41,7 @@ namespace UnityEngine
 
 		public void Rotate(float xAngle, float yAngle, float zAngle)
 		{
-			turn = turn * Quaternion.Euler(xAngle, yAngle, zAngle);
+			rotation = rotation * Quaternion.Euler(xAngle, yAngle, zAngle);
 		}
 
 		public void Rotate(float xAngle, float yAngle, float zAngle, Space relativeTo)
@@ -57,7 +51,7 @@ namespace UnityEngine
 
 		public void Rotate(Vector3 axis, float angle)
 		{
-			turn = turn * Quaternion.AngleAxis(angle, axis);
+			rotation = rotation * Quaternion.AngleAxis(angle, axis);
 		}
 	}
 

@@ -219,7 +219,7 @@ namespace UnityEngine
 		internal static bool Send(Component component, string methodName, object value)
 		{
 			MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (!(component is MonoBehaviour) || method == null)
+			if (method == null || !(component is MonoBehaviour))
 			{
 				return false;
 			}
