@@ -210,16 +210,16 @@ class Program
 		foreach (Component component in Host.Components(go))
 		{
 			Type type = component.GetType();
-			string state = string.Empty;
-			foreach (FieldInfo field in type.GetFields())
+			string state = " " + component;
+			if (type.Namespace != "UnityEngine")
 			{
-				object value = field.GetValue(component);
-				UnityEngine.Object asset = value as UnityEngine.Object;
-				state += " " + field.Name + " " + (asset != null ? asset.name : Convert.ToString(value, CultureInfo.InvariantCulture));
-			}
-			if (type.Namespace == "UnityEngine")
-			{
-				state = " " + component;
+				state = string.Empty;
+				foreach (FieldInfo field in type.GetFields())
+				{
+					object value = field.GetValue(component);
+					UnityEngine.Object asset = value as UnityEngine.Object;
+					state += " " + field.Name + " " + (asset != null ? asset.name : Convert.ToString(value, CultureInfo.InvariantCulture));
+				}
 			}
 			if (!(component is Transform))
 			{

@@ -16,7 +16,7 @@ public class PlayMakerJobsTests : SceneTest
 		Host.Axis("Vertical", 1f);
 		Host.Axis("Horizontal", 0.5f);
 		Frames(1);
-		Assert.Equal(Vector3.zero.ToString(), player.transform.position.ToString());
+		Assert.Equal(new Vector3(0f, 0f, 0f).ToString(), player.transform.position.ToString());
 		Global("Int_GameLoadingStopMovement").Value = 1;
 		Frames(2);
 		Assert.Equal(new Vector3(0.1f, 0f, 0.2f).ToString(), player.transform.position.ToString());

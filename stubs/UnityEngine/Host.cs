@@ -13,7 +13,7 @@ namespace UnityEngine
 		/// <summary>
 		/// The seconds one frame lasts before Time.timeScale.
 		/// </summary>
-		public static float step = 0.02f;
+		internal const float step = 0.02f;
 
 		internal static readonly List<GameObject> scene = new List<GameObject>();
 		internal static readonly List<GameObject> prefabs = new List<GameObject>();
@@ -30,7 +30,6 @@ namespace UnityEngine
 			prefabs.Clear();
 			destroys.Clear();
 			time = 0;
-			step = 0.02f;
 			Time.timeScale = 1f;
 			Input.held.Clear();
 			Input.thisFrame.Clear();
