@@ -20,7 +20,7 @@ public class MuteAudio : MonoBehaviour {
 			AudioListener.volume = 0.0f;
 		}
 		else if(!pauseScript.paused){
-			AudioListener.volume=20.0f;
+			AudioListener.volume=1.0f;
 		}
 	}
 }

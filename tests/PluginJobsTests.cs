@@ -60,7 +60,7 @@ public class PluginJobsTests : SceneTest
 		Assert.False(music.isPlaying);
 		pause.paused = false;
 		Frames(2);
-		Assert.Equal(20f, AudioListener.volume);
+		Assert.Equal(1f, AudioListener.volume);
 		Assert.True(music.isPlaying);
 	}
 }
