@@ -13,11 +13,11 @@ public class HillaryAnimationScript : MonoBehaviour
 
 		if (this.Int_HillaryMove == 1)
 		{
-			base.animation.CrossFade("RunningIdle");
+			animation.CrossFade("RunningIdle");
 		}
 		else if (this.Int_HillaryMove == 0)
 		{
-			base.animation.CrossFade("StandingIdle");
+			animation.CrossFade("StandingIdle");
 		}
 	}
 	

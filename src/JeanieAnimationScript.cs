@@ -13,11 +13,11 @@ public class JeanieAnimationScript : MonoBehaviour
 		
 		if (this.Int_JeanieMove == 1)
 		{
-			base.animation.CrossFade("JeannieRunning");
+			animation.CrossFade("JeannieRunning");
 		}
 		else if (this.Int_JeanieMove == 0)
 		{
-			base.animation.CrossFade("JeannieIdle");
+			animation.CrossFade("JeannieIdle");
 		}
 	}
 	
