@@ -32,8 +32,7 @@ public class Save_BonusHighScore : MonoBehaviour
 
     void LoadBonusHighScore()
     {
-        // Keys that were never saved come back through Load.LoadInt, whose default is not shown
-        // here.
+        // Keys that were never saved read 0 through Load.LoadInt.
         Int_TotalZombieKillsBonusHighScore = Load.LoadInt("Int_TotalZombieKillsBonusHighScore");
         Int_TotalPointsBonusHighScore = Load.LoadInt("Int_TotalPointsBonusHighScore");
         

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The jobs that run through the engine alone (J4, J6, J20 to J32, J34).
+/// The jobs that run through the engine alone.
 /// </summary>
 public class EngineJobsTests : SceneTest
 {

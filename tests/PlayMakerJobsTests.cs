@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The jobs that run through the PlayMaker globals (J1, J2, J3, J7, J10 to J16).
+/// The jobs that run through the PlayMaker globals.
 /// </summary>
 public class PlayMakerJobsTests : SceneTest
 {

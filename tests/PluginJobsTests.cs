@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The jobs that run through the joystick and sprite plug-ins (J5, J33) and the pause (J8, J9).
+/// The jobs that run through the joystick and sprite plug-ins and the pause.
 /// </summary>
 public class PluginJobsTests : SceneTest
 {

@@ -3,7 +3,7 @@ using WindowsPhone8_Store;
 using Xunit;
 
 /// <summary>
-/// The jobs that buy through the store plug-in (J17 to J19).
+/// The jobs that buy through the store plug-in.
 /// </summary>
 public class StoreJobsTests : SceneTest
 {
