@@ -1,4 +1,7 @@
+using System;
 using UnityEngine;
+using HutongGames.PlayMaker;
+using HutongGames.PlayMaker.Actions;
 
 public class InAppScriptWindows : MonoBehaviour
 {
@@ -9,10 +12,10 @@ public class InAppScriptWindows : MonoBehaviour
 		this.WP8inApp.InitWindowsPhone8InApp();
 		// Purchase outcomes arrive through these static events, not as return values of
 		// PurchaseProduct.
-		WindowsPhone8_Store.InApp.onWP8inAppPurchased += this.onWP8inAppPurchased;
-		WindowsPhone8_Store.InApp.onWP8inAppTransactionsRestored += this.onWP8inAppTransactionsRestored;
-		WindowsPhone8_Store.InApp.onWP8inAppCancelled += this.onWP8inAppCancelled;
-		WindowsPhone8_Store.InApp.onWP8inAppFailed += this.onWP8inAppFailed;
+		WindowsPhone8_Store.InApp.onWP8inAppPurchased += new Action<PurchasableProduct>(this.onWP8inAppPurchased);
+		WindowsPhone8_Store.InApp.onWP8inAppTransactionsRestored += new Action<bool>(this.onWP8inAppTransactionsRestored);
+		WindowsPhone8_Store.InApp.onWP8inAppCancelled += new Action<PurchasableProduct>(this.onWP8inAppCancelled);
+		WindowsPhone8_Store.InApp.onWP8inAppFailed += new Action<PurchasableProduct>(this.onWP8inAppFailed);
 	}
 	
 	private void Update()

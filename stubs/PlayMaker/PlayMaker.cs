@@ -73,3 +73,13 @@ namespace HutongGames.PlayMaker
 		}
 	}
 }
+
+namespace HutongGames.PlayMaker.Actions
+{
+	/// <summary>
+	/// Holds the namespace that InAppScriptWindows names in a using line; nothing of it is called.
+	/// </summary>
+	internal class ActionsNamespace
+	{
+	}
+}
